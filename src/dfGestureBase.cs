@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Standard delegate for gesture callbacks
+/// </summary>
+public delegate void dfGestureEventHandler<T>( T gesture ) where T : dfGestureBase;
