@@ -35,7 +35,7 @@ public class ShieldOn : MonoBehaviour {
 		if (col.GetComponent<Collider2D> ().tag == "Player" && tripped == false) {
 			print("Picked up shield");
 			tripped = true;
-			col.SendMessage("shieldOn");
+			col.SendMessage("Invincible");
 			AudioSource.PlayClipAtPoint(PU_Sound, transform.position);
 			thisRend.enabled = false;
 			gameObject.GetComponent<Collider2D>().enabled = false;

@@ -339,7 +339,7 @@ public class controllerScript : MonoBehaviour {
 		{
 			if (col.collider.tag == "Box")
 			{
-				col.collider.SendMessage("HitBox");
+				col.collider.SendMessage("Attack");
 			}
 			// Parenting to a platform carries the player with it; leaving the collision clears the
 			// parent.
@@ -380,7 +380,7 @@ public class controllerScript : MonoBehaviour {
 		{
 			if (col.collider.tag == "Box")
 			{
-				col.collider.SendMessage("HitBox");
+				col.collider.SendMessage("Attack");
 			}
 			if (col.collider.tag == "Platform")
 			{
@@ -530,6 +530,7 @@ public class controllerScript : MonoBehaviour {
 	public void reseting()
 	{
 		transform.parent = null;
+		transform.position = playerPos.position;
 
 		dead = false;
 		

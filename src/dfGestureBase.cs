@@ -4,3 +4,10 @@ using UnityEngine;
 /// Standard delegate for gesture callbacks
 /// </summary>
 public delegate void dfGestureEventHandler<T>( T gesture ) where T : dfGestureBase;
+
+/// <summary>
+/// Base class of the gesture recognizers
+/// </summary>
+public abstract class dfGestureBase : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Arguments of a focus change
+/// </summary>
+public class dfFocusEventArgs
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Arguments of a keyboard event
+/// </summary>
+public class dfKeyEventArgs
+{
+}

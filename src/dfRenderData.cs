@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// One batch of render data
+/// </summary>
+public class dfRenderData
+{
+}
