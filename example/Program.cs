@@ -116,11 +116,21 @@ public static class Program
 		foreach (var component in named.GetComponents<Component>().Where(c => !(c is Transform)))
 		{
 			Console.WriteLine("  " + component.GetType().Name);
-			var members = component.GetType().GetFields(flags).Select(f => (f.Name, Value: (Func<object>)(() => f.GetValue(component))))
-				.Concat(component.GetType().GetProperties(flags).Where(p => p.GetIndexParameters().Length == 0).Select(p => (p.Name, Value: (Func<object>)(() => p.GetValue(component)))));
-			foreach (var member in members.Where(m => !typeof(MonoBehaviour).GetMember(m.Name).Any()))
+			foreach (var member in component.GetType().GetMembers(flags))
 			{
-				Console.WriteLine("    " + member.Name + " = " + Format(member.Value()));
+				// The engine's own members (name, tag, transform, enabled...) are left out.
+				if (typeof(MonoBehaviour).GetMember(member.Name).Length > 0)
+				{
+					continue;
+				}
+				if (member is FieldInfo field)
+				{
+					Console.WriteLine("    " + field.Name + " = " + Format(field.GetValue(component)));
+				}
+				else if (member is PropertyInfo property && property.GetIndexParameters().Length == 0)
+				{
+					Console.WriteLine("    " + property.Name + " = " + Format(property.GetValue(component)));
+				}
 			}
 		}
 	}

@@ -27,6 +27,8 @@ namespace UnityEngine
 		/// <summary>Runs as many fixed steps of 0.02 s as the seconds hold.</summary>
 		public static void Run(float seconds)
 		{
+			// Each frame: OnEnable once, Start before the first update, FixedUpdate, the physics
+			// step, Update, then the invokes that have come due.
 			for (var frame = (int)Math.Round(seconds / Time.fixedDeltaTime); frame > 0; frame--)
 			{
 				Each(b => !b.awoken && (b.awoken = true) && b.enabled, "OnEnable");

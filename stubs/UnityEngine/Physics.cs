@@ -112,7 +112,7 @@ namespace UnityEngine
 
 	public static class Physics2D
 	{
-		public const float Gravity = -9.81f;
+		private const float Gravity = -9.81f;
 		private const float ContactMargin = 0.01f;
 
 		internal static HashSet<(Collider2D, Collider2D)> contacts = new HashSet<(Collider2D, Collider2D)>();
