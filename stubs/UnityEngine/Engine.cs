@@ -51,8 +51,11 @@ namespace UnityEngine
 		/// <summary>Unloads every object of the scene, with its pending invokes and contacts.</summary>
 		public static void Clear()
 		{
-			objects.ForEach(o => o.destroyed = true);
-			objects.ForEach(o => o.components.ForEach(c => c.destroyed = true));
+			foreach (var o in objects)
+			{
+				o.destroyed = true;
+				o.components.ForEach(c => c.destroyed = true);
+			}
 			objects.Clear();
 			invokes.Clear();
 			Physics2D.contacts.Clear();

@@ -145,18 +145,15 @@ namespace UnityEngine
 				Move(body, own, solids, false);
 				Move(body, own, solids, true);
 			}
+			var bodies = colliders.Select(c => c.attachedRigidbody).ToList();
 			var now = new HashSet<(Collider2D, Collider2D)>();
 			for (var i = 0; i < colliders.Count; i++)
 			{
 				for (var j = i + 1; j < colliders.Count; j++)
 				{
-					var a = colliders[i];
-					var b = colliders[j];
-					var bodyA = a.attachedRigidbody;
-					var bodyB = b.attachedRigidbody;
-					if ((bodyA != null || bodyB != null) && bodyA != bodyB && a.Touches(b, ContactMargin))
+					if ((bodies[i] != null || bodies[j] != null) && bodies[i] != bodies[j] && colliders[i].Touches(colliders[j], ContactMargin))
 					{
-						now.Add((a, b));
+						now.Add((colliders[i], colliders[j]));
 					}
 				}
 			}
