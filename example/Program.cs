@@ -111,15 +111,15 @@ public static class Program
 
 	private static void Show(GameObject named)
 	{
-		Console.WriteLine(named.name + " at " + named.transform.position + (named.activeSelf ? " active" : " inactive"));
+		Console.WriteLine(named.name + (named.activeSelf ? " active" : " inactive"));
 		const BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static;
-		foreach (var component in named.GetComponents<Component>().Where(c => !(c is Transform)))
+		foreach (var component in named.GetComponents<Component>())
 		{
 			Console.WriteLine("  " + component.GetType().Name);
 			foreach (var member in component.GetType().GetMembers(flags))
 			{
-				// The engine's own members (name, tag, transform, enabled...) are left out.
-				if (typeof(MonoBehaviour).GetMember(member.Name).Length > 0)
+				// The members every component has (name, tag, gameObject, transform...) are left out.
+				if (typeof(Component).GetMember(member.Name).Length > 0)
 				{
 					continue;
 				}

@@ -191,7 +191,7 @@ public class LevelTests : SceneTest
 		Down("Left");
 		Run(1f);
 		Assert.False(Find("Crate").activeSelf);
-		Assert.NotNull(Find("Smoke(Clone)"));
+		Assert.True(Find("Smoke(Clone)").activeSelf);
 	}
 
 	[Fact]

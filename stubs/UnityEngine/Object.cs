@@ -17,7 +17,10 @@ namespace UnityEngine
 			return !ReferenceEquals(o, null) && !o.destroyed;
 		}
 
-		/// <summary>Copies a GameObject and its components (not its children) into the scene.</summary>
+		/// <summary>
+		/// Copies a GameObject and its components (not its children) into the scene. The copy is
+		/// active: the scenes keep their prefabs inactive, where the engine keeps them as assets.
+		/// </summary>
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			var source = (GameObject)original;
@@ -32,7 +35,6 @@ namespace UnityEngine
 					copy.Attach((Component)component.MemberwiseClone());
 				}
 			}
-			copy.SetActive(source.activeSelf);
 			return copy;
 		}
 
