@@ -99,9 +99,10 @@ public static class Scenes
 		Barrel("Barrel", restocker);
 
 		var platformMover = Make("MovingPlatform", 40, 3);
-		Box(Make("Platform", 40, 3, platformMover, "Platform", GroundLayer), 4, 0.5f, false);
+		var platform = Make("Platform", 40, 3, platformMover, "Platform", GroundLayer);
+		Box(platform, 4, 0.5f, false);
 		var tween = platformMover.AddComponent<dfTweenVector3>();
-		tween.Target = platformMover.transform;
+		tween.Target = platform.transform;
 		tween.TweenName = "position";
 		tween.StartValue = new Vector3(40, 3, 0);
 		tween.EndValue = new Vector3(46, 3, 0);

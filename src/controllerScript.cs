@@ -49,7 +49,7 @@ public class controllerScript : MonoBehaviour {
 	private float flashTimer;
 	public bool invinsibleIsOn;
 	private float invincibletimer = 5f;
-	public bool goingDown = true;
+	public bool goingDown = false;
 	public bool goingUp = true;
 
 	private Vector2 currentPos;
@@ -205,18 +205,18 @@ public class controllerScript : MonoBehaviour {
 			{
 				flash.a -= 2 * Time.deltaTime;
 
-				if (flash.a >= 1f)
+				if (flash.a < 0f)
 				{
-					flash.a = 1f;
+					flash.a = 0f;
 				}
 			}
 			if (goingUp)
 			{
 				flash.a += 2 * Time.deltaTime;
 
-				if (flash.a < 0f)
+				if (flash.a >= 1f)
 				{
-					flash.a = 0f;
+					flash.a = 1f;
 				}
 			}
 
@@ -384,7 +384,7 @@ public class controllerScript : MonoBehaviour {
 			}
 			if (col.collider.tag == "Platform")
 			{
-				gameObject.transform.parent = col.transform.parent;
+				gameObject.transform.parent = col.transform;
 			}
 			if (col.collider.tag == "Enemy")
 			{

@@ -258,10 +258,11 @@ public class storeScript : MonoBehaviour
 	}
     public void SelectWeapon3 ()
 	{
-		// Infinite ammo is a toggle. Each call flips it and tells the player whether it is on or
-		// off.
+		// Infinite ammo is a toggle. Each call flips it, saves it and tells the player whether it
+		// is on or off.
 		selected_w3 = !selected_w3;
 		if (selected_w3 == true) {
+			PlayerPrefs.SetInt ("IniniteAmmoOn",1);
 			player.SendMessage ("InfiniteAmmoIsOn");
 			selectedLabel_3.IsVisible = true;
 			boughtLabel_3.IsVisible = false;
@@ -273,6 +274,7 @@ public class storeScript : MonoBehaviour
 			startLoad3 = false;
 		}
 		if (selected_w3 == false) {
+			PlayerPrefs.SetInt ("IniniteAmmoOn",0);
 			player.SendMessage ("InfiniteAmmoIsOff");
 			selected.IsVisible = false;
             selectedLabel_3.IsVisible = false;

@@ -169,7 +169,7 @@ public class PlayerTests : SceneTest
 	[Fact]
 	public void ThePlayerRidesAMovingPlatformUntilLeavingIt()
 	{
-		var platform = Find("MovingPlatform").transform;
+		var platform = Find("Platform").transform;
 		Move("Player", platform.position.x, 4.5f);
 		Run(0.3f);
 		Assert.Same(platform, Find("Player").transform.parent);
@@ -338,7 +338,12 @@ public class StoreTests : SceneTest
 		Assert.True(Player.infiniteAmmo);
 		Click("SelectButton3");
 		Assert.False(Player.infiniteAmmo);
+		Application.LoadLevel("Level1");
+		Run(0.02f);
+		Assert.False(Player.infiniteAmmo);
 		Click("SelectButton3");
+		Application.LoadLevel("Level1");
+		Run(0.02f);
 		Assert.True(Player.infiniteAmmo);
 	}
 
