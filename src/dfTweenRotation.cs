@@ -48,10 +48,10 @@ public class dfTweenRotation : dfTweenComponent<Quaternion>
 	/// </summary>
 	private static float LerpAngle( float startValue, float endValue, float time )
 	{
-		var num = Mathf.Repeat( endValue - startValue, 360f );
-		if( num > 180f )
-			num -= 360f;
-		return startValue + num * time;
+		var delta = Mathf.Repeat( endValue - startValue, 360f );
+		if( delta > 180f )
+			delta -= 360f;
+		return startValue + delta * time;
 	}
 
 	#endregion
